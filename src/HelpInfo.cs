@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace PhotoTouch
+{
+    public partial class HelpInfo : Form
+    {
+        public HelpInfo()
+        {
+            InitializeComponent();
+        }
+    }
+}
