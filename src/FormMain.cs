@@ -461,12 +461,12 @@ namespace PhotoTouch
         private void StateHandler(state_events st_event)
         {
             // Every event passes this check first, so nothing runs until the risk notice has been
-            // accepted. Application.Exit does not stop this method, and the switch below still
-            // runs for this event.
+            // accepted.
             if ("y" != accepted_risk)
             {
                 MessageBox.Show("Error: User did not accept agreement, application will close...");
                 Application.Exit();
+                return;
             }
             switch (state_is)
             {
