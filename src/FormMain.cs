@@ -177,12 +177,12 @@ namespace PhotoTouch
 
             try
             {
-                // Only the first three characters are swapped for the new prefix; the "-" and the
-                // rest of the name are kept. Example: "120-beach.jpg" with prefix 499 becomes
+                // The new prefix takes the place of an old "nnn-" prefix, or goes in front of a name
+                // that has none. Example: "120-beach.jpg" or "beach.jpg" with prefix 499 becomes
                 // "499-beach.jpg". A name that already exists makes File.Move throw, which is
                 // reported and nothing changes.
                 File.Move(TbxFolder.Text + "\\" + file_list[file_moving],
-                    TbxFolder.Text + "\\" + prefix_val.ToString("D3") + file_list[file_moving].Substring(3));
+                    TbxFolder.Text + "\\" + prefix_val.ToString("D3") + "-" + RenameStripPrefix(file_list[file_moving]));
             }
             catch (Exception ex)
             {

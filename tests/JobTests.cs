@@ -153,21 +153,26 @@ namespace PhotoTouch.Tests
         [Fact]
         public void MoveBeforeAndAfterGiveTheFileANumberBetweenItsNewNeighbours()
         {
-            string folder = User.Photos("100-a.jpg", "200-b.jpg", "300-c.jpg");
+            string folder = User.Photos("100-a.jpg", "200-b.jpg", "300-c.jpg", "beach.jpg");
             User.Run(user =>
             {
                 user.Start(folder);
                 user.Click("RadBtMoveBefore");
-                user.Go(2);
+                user.Go(3);
+                user.Go(1);
+                Assert.Equal(new[] { "100-a.jpg", "150-beach.jpg", "200-b.jpg", "300-c.jpg" }, user.Listed());
+
+                user.Click("RadBtMoveBefore");
+                user.Go(3);
                 user.Go(0);
-                Assert.Equal(new[] { "050-c.jpg", "100-a.jpg", "200-b.jpg" }, user.Listed());
+                Assert.Equal(new[] { "050-c.jpg", "100-a.jpg", "150-beach.jpg", "200-b.jpg" }, user.Listed());
 
                 user.Click("RadBtMoveAfter");
                 user.Go(1);
-                user.Go(2);
+                user.Go(3);
                 Assert.Empty(user.Messages);
             });
-            Assert.Equal(new[] { "050-c.jpg", "200-b.jpg", "599-a.jpg" }, User.Files(folder));
+            Assert.Equal(new[] { "050-c.jpg", "150-beach.jpg", "200-b.jpg", "599-a.jpg" }, User.Files(folder));
         }
 
         [Fact]
