@@ -958,11 +958,14 @@ namespace PhotoTouch
 
         /// <summary>
         /// Choosing a folder saves it at once and shows the operation groups, which are hidden
-        /// until a folder is picked. A cancelled dialog keeps the previous path.
+        /// until a folder is picked. A cancelled dialog keeps the previous path; where there is
+        /// none, or that folder is gone, nothing changes.
         /// </summary>
         private void TbxFolder_MouseClick(object sender, MouseEventArgs e)
         {
             FolderBrowserMain.ShowDialog();
+            if (false == Directory.Exists(FolderBrowserMain.SelectedPath))
+                return;
             TbxFolder.Text = FolderBrowserMain.SelectedPath;
             ps.PutVal("src_path", TbxFolder.Text);
             ps.SaveSettings(bc_path, bc_settings_file, bc_version);

@@ -56,11 +56,13 @@ namespace PhotoTouch.Tests
         [Fact]
         public void ChoosingAFolderListsItsJpgFilesByNameAndSavesIt()
         {
-            string first = User.Photos("x.jpg");
+            string gone = User.Photos("x.jpg");
             string second = User.Photos("b.jpg", "a.jpg", "notes.txt");
+            Directory.Delete(gone, true);
             User.Run(user =>
             {
-                user.Start(first);
+                user.Start(gone);
+                Assert.False(user.Get<GroupBox>("groupBox1").Visible);
                 user.Choose(second);
                 Assert.Equal(new[] { "a.jpg", "b.jpg" }, user.Listed());
                 Assert.True(user.Get<GroupBox>("groupBox1").Visible);
