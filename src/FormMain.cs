@@ -354,8 +354,8 @@ namespace PhotoTouch
                     else
                         new_name = num_base.ToString("D3") + "-" + TbxEntry.Text + ".jpg";
 
-                    // In case of conflict, keep bumping it up
-                    while (File.Exists(TbxFolder.Text + "\\" + new_name))
+                    // In case of conflict with another file, keep bumping it up
+                    while (new_name != fn && File.Exists(TbxFolder.Text + "\\" + new_name))
                     {
                         ++num_base;
                         // Strips and re-adds the prefix on the candidate name so only the number
@@ -369,7 +369,9 @@ namespace PhotoTouch
 
                     File.Move(TbxFolder.Text + "\\" + fn, TbxFolder.Text + "\\" + new_name);
                     ++files_processed;
-                    num_base = num_base + num_delta;
+                    // The next file takes the next even step, whatever bumps this one took, so
+                    // the numbers stay within 999.
+                    num_base = num_delta * (files_processed + 1);
                 }
                 catch (Exception ex)
                 {

@@ -148,6 +148,12 @@ namespace PhotoTouch.Tests
                 user.Click("RadBtRenameAll");
                 user.Click("BtnGo");
                 Assert.Equal("Info: Renamed 3 files", user.Messages.Last());
+
+                // Run again, the names are already as they should be.
+                user.Click("RadBtApplyAll");
+                user.Click("RadBtRenameAll");
+                user.Click("BtnGo");
+                Assert.Equal("Info: Renamed 3 files", user.Messages.Last());
             });
             Assert.Equal(new[] { "333-a.jpg", "666-b.jpg", "999-c.jpg" }, User.Files(folder));
         }

@@ -105,7 +105,7 @@ namespace PhotoTouch.Tests
         [Fact]
         public void RenameAllToABaseNameBumpsTheNumberOnAConflict()
         {
-            string folder = User.Photos("499-trip.jpg", "x.jpg");
+            string folder = User.Photos("000-x.jpg", "499-trip.jpg");
             User.Run(user =>
             {
                 user.Start(folder);
@@ -114,7 +114,7 @@ namespace PhotoTouch.Tests
                 user.Type("TbxEntry", "trip");
                 user.Click("BtnGo");
             });
-            Assert.Equal(new[] { "500-trip.jpg", "999-trip.jpg" }, User.Files(folder));
+            Assert.Equal(new[] { "500-trip.jpg", "998-trip.jpg" }, User.Files(folder));
         }
 
         [Fact]
