@@ -260,6 +260,8 @@ namespace PhotoTouch
             }
             catch
             {
+                // The writer is closed here too, so a failed write does not leave the file open.
+                try { outfile.Close(); } catch { }
                 MessageBox.Show("Can't create file " + mydocpath + lfile,
                     "ERROR", MessageBoxButtons.OK);
                 return (false);
