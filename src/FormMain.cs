@@ -38,7 +38,7 @@ namespace PhotoTouch
             // Settings are loaded before the folder box is filled, since the saved path comes from
             // them.
             ps.ReadSettings(bc_path, bc_settings_file, bc_version);
-            TbxFolder.Text = ps.GetVal("src_path");
+            TbxFolder.Text = ps.GetVal(Persistence.ps_src_path);
 
             accepted_risk = ps.GetVal("risk_accept");
 
@@ -969,7 +969,7 @@ namespace PhotoTouch
             if (false == Directory.Exists(FolderBrowserMain.SelectedPath))
                 return;
             TbxFolder.Text = FolderBrowserMain.SelectedPath;
-            ps.PutVal("src_path", TbxFolder.Text);
+            ps.PutVal(Persistence.ps_src_path, TbxFolder.Text);
             ps.SaveSettings(bc_path, bc_settings_file, bc_version);
             LoadFileList();
             groupBox1.Visible = true;
