@@ -13,7 +13,7 @@ namespace PhotoTouch
 
             if (System.Array.IndexOf(im.PropertyIdList, 274) > -1)
             {
-                int orientation = (int)im.GetPropertyItem(274).Value[0];
+                int orientation = im.GetPropertyItem(274).Value[0];
                 switch (orientation)
                 {
                     case 1:
@@ -53,16 +53,16 @@ namespace PhotoTouch
             if (dims.y > dims.x)
             {
                 // portrait
-                float aspect = (float)dims.y / (float)dims.x;
+                float aspect = (float)dims.y / dims.x;
                 dims.y = max_size;
-                dims.x = (int)((float)(max_size) / aspect);
+                dims.x = (int)(max_size / aspect);
             }
             else
             {
                 // landscape
-                float aspect = (float)dims.x / (float)dims.y;
+                float aspect = (float)dims.x / dims.y;
                 dims.x = max_size;
-                dims.y = (int)((float)(max_size) / aspect);
+                dims.y = (int)(max_size / aspect);
             }
             return dims;
         }
