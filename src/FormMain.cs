@@ -383,20 +383,19 @@ namespace PhotoTouch
 
         /// <summary>
         /// Drops a leading "nnn-" only when the first three characters parse as a number; otherwise
-        /// the name is returned unchanged. The parsed value is not used. Names shorter than four
-        /// characters make Substring throw.
+        /// the name is returned unchanged. Names shorter than four characters make Substring
+        /// throw.
         /// </summary>
         private string RenameStripPrefix(string fn)
         {
             string fname = fn;
 
-            int val = 0;
             // Check for a numeric prefix separator
             if ("-" == fn.Substring(3, 1))
             {
                 try
                 {
-                    val = Convert.ToInt32(fn.Substring(0, 3));
+                    Convert.ToInt32(fn.Substring(0, 3));
                     fname = fn.Substring(4);
                 }
                 catch { }
@@ -902,8 +901,7 @@ namespace PhotoTouch
 
         private void BtnHelpInfo_Click(object sender, EventArgs e)
         {
-            Form help_info = new HelpInfo();
-            help_info.Show();
+            new HelpInfo().Show();
         }
 
         private void LstBoxMain_MouseDoubleClick(object sender, MouseEventArgs e)

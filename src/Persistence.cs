@@ -75,10 +75,7 @@ namespace PhotoTouch
 
         public static int IndexFromGrid(XYSize loc, int cols, int rows_per)
         {
-            int retv;
-
-            retv = (loc.y / rows_per) * cols + loc.x;
-            return (retv);
+            return ((loc.y / rows_per) * cols + loc.x);
         }
 
         public static XYSize IndexToGrid(int index, int cols, int rows_per)
